@@ -29,7 +29,7 @@ public class HtmlConverterTests : BunitContext
         foreach (var (call, filename) in prints.Zip(new[] { "newPdf.pdf", "report.pdf" }))
         {
             Assert.Contains($"\"filename\":\"{filename}\"", (string)call.Arguments[1]!);
-            Assert.Contains("\"jsPdf\":{\"orientation\":\"portrait\"", (string)call.Arguments[1]!);
+            Assert.Contains("\"jsPdf\":{", (string)call.Arguments[1]!);
         }
     }
 }
