@@ -32,11 +32,11 @@ public class HtmlConverter: ComponentBase
         }
 
         // Margin is subtracted once per side, e.g. margin 10 gives 1122 - 20 = 1102.
-        var pageAWidth = 1122 - (options.margin * 2);
+        var pageLength = 1122 - (options.margin * 2);
         
         // Break spacing must be inserted before printing so the script measures the element with
         // its final layout.
-        await JS.InvokeVoidAsync("addBreakSpace", Id, pageAWidth);
+        await JS.InvokeVoidAsync("addBreakSpace", Id, pageLength);
         await JS.InvokeVoidAsync("printToPdfById", Id, options.ToString());
     }
 }
