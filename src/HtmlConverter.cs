@@ -5,13 +5,13 @@ namespace com.evrivo.lib.blazorPdf;
 
 public class HtmlConverter: ComponentBase
 {
-    protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
+    protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder builder)
     {
-        __builder.OpenElement(0, "div");
-        __builder.AddAttribute(1, "id",  Id);
-        __builder.AddAttribute(2, "style", "height: 100%; overflow: auto;");
-        __builder.AddContent(3, ChildContent);
-        __builder.CloseElement();
+        builder.OpenElement(0, "div");
+        builder.AddAttribute(1, "id",  Id);
+        builder.AddAttribute(2, "style", "height: 100%; overflow: auto;");
+        builder.AddContent(3, ChildContent);
+        builder.CloseElement();
     }
     
     [Parameter] public RenderFragment ChildContent { get; set; }

@@ -19,7 +19,7 @@ public class _Imports : ComponentBase
     /// <summary>
     /// Renders nothing; the type exists only as a component class alongside the global usings.
     /// </summary>
-    protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
+    protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder builder)
     {
     }
 }
